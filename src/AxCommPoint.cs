@@ -667,8 +667,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCountsUNFIT", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetCountsUNFIT(lHandle, ref lpsaryDnmCount, ref lpMachineState);
-            return result;
+            return ocx.GetCountsUNFIT(lHandle, ref lpsaryDnmCount, ref lpMachineState);
         }
         
         /// <summary>
@@ -685,8 +684,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetRemainBatch", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetRemainBatch(lHandle, ref lpsaryDnmCount, ref lpsaryDenomi, ref lpsaryBillKind, ref lpMachineState);
-            return result;
+            return ocx.GetRemainBatch(lHandle, ref lpsaryDnmCount, ref lpsaryDenomi, ref lpsaryBillKind, ref lpMachineState);
         }
         
         public virtual int GetRemainStacker(
@@ -696,8 +694,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetRemainStacker", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetRemainStacker(lHandle, ref lpRemainStacker, ref lpMachineState);
-            return result;
+            return ocx.GetRemainStacker(lHandle, ref lpRemainStacker, ref lpMachineState);
         }
         
         /// <summary>
@@ -708,8 +705,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ClearBatch", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.ClearBatch(lHandle, ref lpMachineState);
-            return result;
+            return ocx.ClearBatch(lHandle, ref lpMachineState);
         }
         
         /// <summary>
@@ -731,8 +727,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartLogRead", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.StartLogRead(lHandle, logname, tevent, ref lpMachineState);
-            return result;
+            return ocx.StartLogRead(lHandle, logname, tevent, ref lpMachineState);
         }
         
         /// <summary>
@@ -748,8 +743,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartLogReadByFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.StartLogReadByFile(lHandle, filename, pattern, tevent, ref lpMachineState);
-            return result;
+            return ocx.StartLogReadByFile(lHandle, filename, pattern, tevent, ref lpMachineState);
         }
         
         public virtual int SetCurrencyCode(
@@ -759,8 +753,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCurrencyCode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.SetCurrencyCode(lHandle, strCurrencyCode, ref lpMachineState);
-            return result;
+            return ocx.SetCurrencyCode(lHandle, strCurrencyCode, ref lpMachineState);
         }
         
         /// <summary>
@@ -775,8 +768,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDataFileCounts", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetDataFileCounts(lHandle, lType, ref lCount, ref lpMachineState);
-            return result;
+            return ocx.GetDataFileCounts(lHandle, lType, ref lCount, ref lpMachineState);
         }
         
         /// <summary>
@@ -793,24 +785,21 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDataFileInfomation", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetDataFileInfomation(lHandle, lType, lFileNo, ref strFileName, ref strFileDate, ref lpMachineState);
-            return result;
+            return ocx.GetDataFileInfomation(lHandle, lType, lFileNo, ref strFileName, ref strFileDate, ref lpMachineState);
         }
         
         public virtual int ResetLogRead(int lHandle, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ResetLogRead", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.ResetLogRead(lHandle, ref lpMachineState);
-            return result;
+            return ocx.ResetLogRead(lHandle, ref lpMachineState);
         }
         
         public virtual int StartFileSearch(int lHandle, int lType, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartFileSearch", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.StartFileSearch(lHandle, lType, ref lpMachineState);
-            return result;
+            return ocx.StartFileSearch(lHandle, lType, ref lpMachineState);
         }
         
         /// <summary>
@@ -821,8 +810,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenDevice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.OpenDevice(bsCommPort, ref lpMachineState);
-            return result;
+            return ocx.OpenDevice(bsCommPort, ref lpMachineState);
         }
         
         /// <summary>
@@ -833,8 +821,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CloseDevice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.CloseDevice(lHandle, ref lpMachineState);
-            return result;
+            return ocx.CloseDevice(lHandle, ref lpMachineState);
         }
         
         /// <summary>
@@ -845,8 +832,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartTransaction", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.StartTransaction(lHandle, ref lpMachineState);
-            return result;
+            return ocx.StartTransaction(lHandle, ref lpMachineState);
         }
         
         /// <summary>
@@ -857,24 +843,21 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DispPropaty", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.DispPropaty();
-            return result;
+            return ocx.DispPropaty();
         }
         
         public virtual int GetStackerConfigs(int lHandle, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetStackerConfigs", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetStackerConfigs(lHandle, ref lpMachineState);
-            return result;
+            return ocx.GetStackerConfigs(lHandle, ref lpMachineState);
         }
         
         public virtual int SetStackerConfig(int lHandle, int lConfigNo, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetStackerConfig", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.SetStackerConfig(lHandle, lConfigNo, ref lpMachineState);
-            return result;
+            return ocx.SetStackerConfig(lHandle, lConfigNo, ref lpMachineState);
         }
         
         /// <summary>
@@ -888,8 +871,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetBatchSize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.SetBatchSize(lHandle, lsaryBatchNum, ref lpMachineState);
-            return result;
+            return ocx.SetBatchSize(lHandle, lsaryBatchNum, ref lpMachineState);
         }
         
         public virtual int GetCounts(
@@ -899,8 +881,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCounts", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetCounts(lHandle, ref lpsaryDnmCount, ref lpMachineState);
-            return result;
+            return ocx.GetCounts(lHandle, ref lpsaryDnmCount, ref lpMachineState);
         }
         
         /// <summary>
@@ -914,16 +895,14 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("EndTransaction", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.EndTransaction(lHandle, ref lpsaryDnmCount, ref lpMachineState);
-            return result;
+            return ocx.EndTransaction(lHandle, ref lpsaryDnmCount, ref lpMachineState);
         }
         
         public virtual int CancelTransaction(int lHandle, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CancelTransaction", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.CancelTransaction(lHandle, ref lpMachineState);
-            return result;
+            return ocx.CancelTransaction(lHandle, ref lpMachineState);
         }
         
         public virtual int GetEndTransCounts(
@@ -933,8 +912,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetEndTransCounts", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetEndTransCounts(lHandle, ref lpsaryDnmCount, ref lpMachineState);
-            return result;
+            return ocx.GetEndTransCounts(lHandle, ref lpsaryDnmCount, ref lpMachineState);
         }
         
         public virtual int GetCancelCounts(
@@ -944,24 +922,21 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCancelCounts", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetCancelCounts(lHandle, ref lpsaryDnmCount, ref lpMachineState);
-            return result;
+            return ocx.GetCancelCounts(lHandle, ref lpsaryDnmCount, ref lpMachineState);
         }
         
         public virtual int StopCount(int lHandle, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StopCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.StopCount(lHandle, ref lpMachineState);
-            return result;
+            return ocx.StopCount(lHandle, ref lpMachineState);
         }
         
         public virtual int StartCount(int lHandle, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.StartCount(lHandle, ref lpMachineState);
-            return result;
+            return ocx.StartCount(lHandle, ref lpMachineState);
         }
         
         /// <summary>
@@ -972,32 +947,28 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsHopperEmpty", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.IsHopperEmpty(lHandle, ref lpMachineState);
-            return result;
+            return ocx.IsHopperEmpty(lHandle, ref lpMachineState);
         }
         
         public virtual int IsSuspectEmpty(int lHandle, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsSuspectEmpty", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.IsSuspectEmpty(lHandle, ref lpMachineState);
-            return result;
+            return ocx.IsSuspectEmpty(lHandle, ref lpMachineState);
         }
         
         public virtual int IsRejectEmpty(int lHandle, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsRejectEmpty", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.IsRejectEmpty(lHandle, ref lpMachineState);
-            return result;
+            return ocx.IsRejectEmpty(lHandle, ref lpMachineState);
         }
         
         public virtual int GetCountingState(int lHandle, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCountingState", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetCountingState(lHandle, ref lpMachineState);
-            return result;
+            return ocx.GetCountingState(lHandle, ref lpMachineState);
         }
         
         public virtual void DoClick() {
@@ -1011,8 +982,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CurrencyUpdate", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.CurrencyUpdate(lHandle, ref lpMachineState);
-            return result;
+            return ocx.CurrencyUpdate(lHandle, ref lpMachineState);
         }
         
         /// <summary>
@@ -1023,24 +993,21 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenSubDevice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.OpenSubDevice(bsCommPort, ref lpMachineState);
-            return result;
+            return ocx.OpenSubDevice(bsCommPort, ref lpMachineState);
         }
         
         public virtual int CloseSubDevice(int lHandle, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CloseSubDevice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.CloseSubDevice(lHandle, ref lpMachineState);
-            return result;
+            return ocx.CloseSubDevice(lHandle, ref lpMachineState);
         }
         
         public virtual int ResetDevice(int lHandle, ref int lpMachineState) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ResetDevice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.ResetDevice(lHandle, ref lpMachineState);
-            return result;
+            return ocx.ResetDevice(lHandle, ref lpMachineState);
         }
         
         /// <summary>
@@ -1051,8 +1018,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTicketCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetTicketCount();
-            return result;
+            return ocx.GetTicketCount();
         }
         
         /// <summary>
@@ -1067,8 +1033,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetTicketInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool result = ocx.GetTicketInfo(lIndex, ref sAvailable, ref lSerialNumber, ref bstrBarCode);
-            return result;
+            return ocx.GetTicketInfo(lIndex, ref sAvailable, ref lSerialNumber, ref bstrBarCode);
         }
         
         /// <summary>
@@ -1079,8 +1044,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("InitialFileRead", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.InitialFileRead(pstrFileAddress);
-            return result;
+            return ocx.InitialFileRead(pstrFileAddress);
         }
         
         public virtual int GetCountsWithCorrect(
@@ -1090,8 +1054,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCountsWithCorrect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetCountsWithCorrect(lHandle, ref lpsaryDnmCount, ref lpMachineState);
-            return result;
+            return ocx.GetCountsWithCorrect(lHandle, ref lpsaryDnmCount, ref lpMachineState);
         }
         
         /// <summary>
@@ -1104,8 +1067,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSettingData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetSettingData(lHandle, ref lpsaryMachineSetting, ref lpMachineState);
-            return result;
+            return ocx.GetSettingData(lHandle, ref lpsaryMachineSetting, ref lpMachineState);
         }
         
         public virtual int GetCountsATM(
@@ -1115,8 +1077,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCountsATM", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetCountsATM(lHandle, ref lpsaryDnmCount, ref lpMachineState);
-            return result;
+            return ocx.GetCountsATM(lHandle, ref lpsaryDnmCount, ref lpMachineState);
         }
         
         public virtual int GetCountsTLR(
@@ -1126,8 +1087,7 @@ namespace AxCOMMPOINTLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCountsTLR", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int result = ocx.GetCountsTLR(lHandle, ref lpsaryDnmCount, ref lpMachineState);
-            return result;
+            return ocx.GetCountsTLR(lHandle, ref lpsaryDnmCount, ref lpMachineState);
         }
         
         /// <summary>
