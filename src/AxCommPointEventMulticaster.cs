@@ -27,10 +27,9 @@ namespace AxCOMMPOINTLib {
         public virtual void StackerEmpty(short status) {
             // Each callback builds its own event data from the raw control arguments, so handlers
             // never share an instance.
-            _DCommPointEvents_StackerEmptyEvent e = new _DCommPointEvents_StackerEmptyEvent(status);
             // The wrapper itself is passed as sender, so handlers attached to AxCommPoint see that
             // control rather than this multicaster.
-            parent.RaiseOnStackerEmpty(parent, e);
+            parent.RaiseOnStackerEmpty(parent, new _DCommPointEvents_StackerEmptyEvent(status));
         }
         
         /// <summary>
@@ -39,24 +38,21 @@ namespace AxCOMMPOINTLib {
         public virtual void StautsUpdate(short status) {
             // StautsUpdate must keep this spelling. These public methods implement the
             // _DCommPointEvents members, and a rename would stop it matching the interface.
-            _DCommPointEvents_StautsUpdateEvent e = new _DCommPointEvents_StautsUpdateEvent(status);
-            parent.RaiseOnStautsUpdate(parent, e);
+            parent.RaiseOnStautsUpdate(parent, new _DCommPointEvents_StautsUpdateEvent(status));
         }
         
         /// <summary>
         ///Delegates the HopperOn event from the hosted control to AxCommPoint.
         ///</summary>
         public virtual void HopperOn(short status) {
-            _DCommPointEvents_HopperOnEvent e = new _DCommPointEvents_HopperOnEvent(status);
-            parent.RaiseOnHopperOn(parent, e);
+            parent.RaiseOnHopperOn(parent, new _DCommPointEvents_HopperOnEvent(status));
         }
         
         /// <summary>
         ///Delegates the CountEnd event from the hosted control to AxCommPoint.
         ///</summary>
         public virtual void CountEnd(short state) {
-            _DCommPointEvents_CountEndEvent e = new _DCommPointEvents_CountEndEvent(state);
-            parent.RaiseOnCountEnd(parent, e);
+            parent.RaiseOnCountEnd(parent, new _DCommPointEvents_CountEndEvent(state));
         }
         
         /// <summary>
@@ -64,16 +60,14 @@ namespace AxCOMMPOINTLib {
         ///</summary>
         public virtual void DblClick() {
             // DblClick carries no data, so a fresh empty EventArgs is passed on each call.
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnDblClick(parent, e);
+            parent.RaiseOnDblClick(parent, new System.EventArgs());
         }
         
         /// <summary>
         ///Delegates the Alarm event from the hosted control to AxCommPoint.
         ///</summary>
         public virtual void Alarm(short error) {
-            _DCommPointEvents_AlarmEvent e = new _DCommPointEvents_AlarmEvent(error);
-            parent.RaiseOnAlarm(parent, e);
+            parent.RaiseOnAlarm(parent, new _DCommPointEvents_AlarmEvent(error));
         }
         
         /// <summary>
@@ -82,16 +76,14 @@ namespace AxCOMMPOINTLib {
         public virtual void LogReadProgress(int lTotalCount, int lRecvCount, int lTotalSize, int lRecvSize) {
             // All four values go through unchanged and in the order received. No percentage or
             // total is computed here.
-            _DCommPointEvents_LogReadProgressEvent e = new _DCommPointEvents_LogReadProgressEvent(lTotalCount, lRecvCount, lTotalSize, lRecvSize);
-            parent.RaiseOnLogReadProgress(parent, e);
+            parent.RaiseOnLogReadProgress(parent, new _DCommPointEvents_LogReadProgressEvent(lTotalCount, lRecvCount, lTotalSize, lRecvSize));
         }
         
         /// <summary>
         ///Delegates the CompleteMessage event from the hosted control to AxCommPoint.
         ///</summary>
         public virtual void CompleteMessage(int lMethodID, int lErrorCode) {
-            _DCommPointEvents_CompleteMessageEvent e = new _DCommPointEvents_CompleteMessageEvent(lMethodID, lErrorCode);
-            parent.RaiseOnCompleteMessage(parent, e);
+            parent.RaiseOnCompleteMessage(parent, new _DCommPointEvents_CompleteMessageEvent(lMethodID, lErrorCode));
         }
     }
 }
